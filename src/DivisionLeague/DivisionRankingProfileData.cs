@@ -1,6 +1,5 @@
 using System;
 using Evdebex.Database;
-using Evdebex.Profile;
 using MaldivesUnity.LitJson;
 
 namespace Evdebex.DivisionLeague

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Evdebex.Database;
-using Evdebex.Game;
 using MaldivesUnity.LitJson;
 
 #endregion

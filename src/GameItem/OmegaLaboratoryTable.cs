@@ -159,7 +159,7 @@ namespace Evdebex.GameItem
                 if (data == null || data.ID != set_id) continue;
 
                 GearSet.TargetCategory targetCategory = data.GetTargetCategory(itemid);
-                if (targetCategory == GearSet.TargetCategory.None) continue;
+                if (targetCategory == GearSet.TargetCategory.Invalid) continue;
 
                 GameItem.GearItemData old;
                 if (gears.TryGetValue(targetCategory, out old))
@@ -206,7 +206,7 @@ namespace Evdebex.GameItem
                 if (data == null || data.ID != set_id) continue;
 
                 GearSet.TargetCategory category = data.GetTargetCategory(id);
-                // Passing TargetCategory.None matches gears the set does not categorize.
+                // Passing TargetCategory.Invalid matches gears the set does not categorize.
                 if (category != targetCategory) continue;
 
                 if (result != null)
@@ -237,7 +237,7 @@ namespace Evdebex.GameItem
             int item_id = data.GetTargetMinItem(category);
             if (item_id == 0) return null;
 
-            return GearItemTable.instance.Get(item_id);
+            return GameItemTable.Instance.GetGear(item_id);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace Evdebex.GearSet
         private Dictionary<int, TargetCategory> categoryTable = new Dictionary<int, TargetCategory>();
 
         /// <summary>
-        /// Rebuilds the per-target tables from the Target_* parameters. It needs GearItemTable to
+        /// Rebuilds the per-target tables from the Target_* parameters. It needs GameItemTable to
         /// be loaded first, because IDs missing from that table are skipped.
         /// </summary>
         private void Validate()
@@ -126,7 +126,7 @@ namespace Evdebex.GearSet
 
                     foreach (var itemId in pairs)
                     {
-                        var gearData = GearItemTable.Instance.Get(itemId);
+                        var gearData = GameItemTable.Instance.GetGear(itemId);
                         if (gearData != null)
                         {
                             // Keyed by rarity, so two items of the same rarity under one target

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using Evdebex.Rewards;
-using Evdebex.Stadiums;
 using Evdebex.Xml;
 
 namespace Evdebex.Gym

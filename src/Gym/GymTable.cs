@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Evdebex.Common;
 using Evdebex.Constants;
-using Evdebex.Gacha;
 using Evdebex.GameItem;
 using Evdebex.Stat;
-using Evdebex.Team;
 using Evdebex.Xml;
 
 namespace Evdebex.Gym

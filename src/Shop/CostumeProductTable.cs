@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using Evdebex;
 using Evdebex.Xml;
-using Evdebex.Costume;
 using System;
 using System.Linq;
 using Evdebex.Shop;

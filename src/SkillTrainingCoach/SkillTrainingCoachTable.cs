@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 
 using Evdebex.Xml;
 using Evdebex.Shop;
-using Evdebex.Protocol;
 using Evdebex.Security;
-using Evdebex.Quest;
 
 namespace Evdebex.SkillTrainingCoach
 {

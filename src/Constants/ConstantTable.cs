@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using Evdebex.Xml;
+
+namespace Evdebex.Constants
+{
+    /// <summary>
+    /// One constant: its ConstantsType name and value.
+    /// </summary>
+    public class ConstantData
+    {
+        [XmlAttribute("Type")]
+        public ConstantsType Type { get; set; }
+
+        [XmlAttribute("Value")]
+        public double Value { get; set; }
+    }
+
+    [XmlRoot("ConstantTable")]
+    [XmlOption(UsingFlags.Client | UsingFlags.Server)]
+    public class ConstantContainer
+    {
+        [XmlArray("ConstantList")]
+        [XmlArrayItem("Data", typeof(ConstantData))]
+        public List<ConstantData> items { get; set; }
+    }
+
+    public class ConstantTable : BaseTable<ConstantsType, double, ConstantContainer, ConstantTable>
+    {
+        public double this[ConstantsType type]
+        {
+            get { return items[type]; }
+        }
+
+        protected override bool Build(ref string message, ConstantContainer container, bool checkValidity)
+        {
+            foreach (ConstantData data in container.items)
+            {
+                if (items.ContainsKey(data.Type))
+                {
+                    message += string.Format("Build Failed : {0}\n", XmlFileName);
+                    message += string.Format("  [Cause: {0} is Duplicate!]\n", data.Type);
+                    return false;
+                }
+                items.Add(data.Type, data.Value);
+            }
+            message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
+            return true;
+        }
+
+        public override void Release()
+        {
+            items.Clear();
+        }
+    }
+}

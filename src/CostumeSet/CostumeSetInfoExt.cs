@@ -1,0 +1,9 @@
+namespace Evdebex.CostumeSet
+{
+    /// <summary>
+    /// Costume set state of a fighter.
+    /// </summary>
+    public class CostumeSetInfoExt
+    {
+    }
+}

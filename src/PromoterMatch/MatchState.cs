@@ -1,0 +1,10 @@
+namespace Evdebex.PromoterMatch
+{
+	public enum MatchState
+	{
+		None = 0,
+		Ready,
+		Playing,
+		Finished,
+	}
+}

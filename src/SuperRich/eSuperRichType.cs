@@ -1,0 +1,9 @@
+namespace Evdebex.SuperRich
+{
+    public enum eSuperRichType
+    {
+        HOUSE = 0,
+        VEHICLE,
+        STAFF,
+    }
+}
