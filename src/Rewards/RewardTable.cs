@@ -26,7 +26,9 @@ namespace Evdebex.Rewards
         {
             items.Clear();
             iconNames.Clear();
+            iconDatas.Clear();
             descIds.Clear();
+            sortNum.Clear();
             foreach (PackageItemData data in container.items)
             {
                 if (!items.ContainsKey(data.PackageID))
@@ -55,6 +57,7 @@ namespace Evdebex.Rewards
             }
 
 
+            message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;
         }
 
@@ -137,6 +140,7 @@ namespace Evdebex.Rewards
         {
             items.Clear();
             iconNames.Clear();
+            iconDatas.Clear();
             descIds.Clear();
             sortNum.Clear();
         }
