@@ -266,6 +266,7 @@ namespace Evdebex.KnockOutGame
                 }
             }
 
+            message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, setTable.Count);
             return true;
         }
 
@@ -327,6 +328,7 @@ namespace Evdebex.KnockOutGame
         public override void Release()
         {
             items.Clear();
+            sortedRewards.Clear();
 
             if (setTable != null || setTable.Count != 0)
             {
