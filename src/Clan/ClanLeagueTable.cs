@@ -103,7 +103,7 @@ namespace Evdebex.Clan {
 
         // Check Valid DivisionReward
         foreach(var reward in container.DivisionReward) {
-          if(divisionChecker.Contains(reward.DivisionGrade) == false) message += string.Format("  [Cause: (ClanLeagueReward) DivisionGrade:{0} is not exists ClanLeagueTable!]\n", reward.DivisionGrade);
+          if(divisionChecker.Contains(reward.DivisionGrade) == false) preFailMessage += string.Format("  [Cause: (ClanLeagueReward) DivisionGrade:{0} is not exists ClanLeagueTable!]\n", reward.DivisionGrade);
           foreach(var data in reward.REWARDS) {
             // Reward types I, S and H are checked against the item, skill and coach tables. Other
             // types are not checked.
