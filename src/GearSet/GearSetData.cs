@@ -67,6 +67,7 @@ namespace Evdebex.GearSet
         /// <summary>
         /// 시퀀스는 ","를 구분자로 복수 지정이면 수행
         /// </summary>
+        [XmlIgnore]
         public List<string> Sequences
         {
             get
