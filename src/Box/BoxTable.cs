@@ -12,15 +12,9 @@ namespace Evdebex.Box
 
     protected override bool Build(ref string message, BoxContainer container, bool checkValidity)
     {
-      foreach (BoxData data in container.boxs)
+      if (!AddItems(ref message, container.boxs, data => data.BoxID, data => data))
       {
-        if (items.ContainsKey(data.BoxID))
-        {
-          message += string.Format("Build Failed : {0}\n", XmlFileName);
-          message += string.Format("  [Cause: BoxID:{0} is Duplicate!]\n", data.BoxID);
           return false;
-        }
-        items.Add(data.BoxID, data);
       }
       groups.AddRange(container.groups);
 

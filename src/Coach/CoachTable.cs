@@ -32,15 +32,9 @@ namespace Evdebex.Coach
     {
         protected override bool Build(ref string message, CoachContainer container, bool checkValidity)
         {
-            foreach (CoachItemData data in container.items)
+            if (!AddItems(ref message, container.items, data => data.CoachID, data => data))
             {
-                if (items.ContainsKey(data.CoachID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: Duplicate Coach ID : {0}]\n", data.CoachID);
-                    return false;
-                }
-                items.Add(data.CoachID, data);
+                return false;
             }
             message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;

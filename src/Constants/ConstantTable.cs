@@ -34,15 +34,9 @@ namespace Evdebex.Constants
 
         protected override bool Build(ref string message, ConstantContainer container, bool checkValidity)
         {
-            foreach (ConstantData data in container.items)
+            if (!AddItems(ref message, container.items, data => data.Type, data => data.Value))
             {
-                if (items.ContainsKey(data.Type))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: {0} is Duplicate!]\n", data.Type);
-                    return false;
-                }
-                items.Add(data.Type, data.Value);
+                return false;
             }
             message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;

@@ -43,16 +43,9 @@ namespace Evdebex.GameItem
             }
             foreach (T data in rows)
             {
-                if (items.ContainsKey(data.itemID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: Duplicate Item ID : {0}]\n", data.itemID);
-                    return false;
-                }
                 data.initCategory(category);
-                items.Add(data.itemID, data);
             }
-            return true;
+            return AddItems(ref message, rows, data => data.itemID, data => (ItemData)data);
         }
 
         public ItemData GetItemData(int itemId)
@@ -96,15 +89,9 @@ namespace Evdebex.GameItem
     {
         protected override bool Build(ref string message, GearOptionContainer container, bool checkValidity)
         {
-            foreach (GearOption option in container.items)
+            if (!AddItems(ref message, container.items, option => option.OptionID, option => option))
             {
-                if (items.ContainsKey(option.OptionID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: Duplicate Option ID : {0}]\n", option.OptionID);
-                    return false;
-                }
-                items.Add(option.OptionID, option);
+                return false;
             }
             message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;

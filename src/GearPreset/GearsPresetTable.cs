@@ -56,15 +56,9 @@ namespace Evdebex.GearPreset
     {
         protected override bool Build(ref string message, GearsPresetContainer container, bool checkValidity)
         {
-            foreach (GearsPresetData data in container.items)
+            if (!AddItems(ref message, container.items, data => data.PresetID, data => data))
             {
-                if (items.ContainsKey(data.PresetID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: Duplicate Preset ID : {0}]\n", data.PresetID);
-                    return false;
-                }
-                items.Add(data.PresetID, data);
+                return false;
             }
             message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;

@@ -39,15 +39,9 @@ namespace Evdebex.MatchBot
 
 		protected override bool Build(ref string message, MatchBotContainer container, bool checkValidity)
 		{
-			foreach (MatchBotData data in container.items)
+			if (!AddItems(ref message, container.items, data => data.Botidx, data => data))
 			{
-				if (items.ContainsKey(data.Botidx))
-				{
-					message += string.Format("Build Failed : {0}\n", XmlFileName);
-					message += string.Format("  [Cause: Botidx:{0} is Duplicate!]\n", data.Botidx);
-					return false;
-				}
-				items.Add(data.Botidx, data);
+				return false;
 			}
 			CostumeItems.AddRange(container.costumeSets);
 

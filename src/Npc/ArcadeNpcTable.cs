@@ -9,15 +9,9 @@ namespace Evdebex.Npc
     {
         protected override bool Build(ref string message, ArcadeNpcContainer container, bool checkValidity)
         {
-            foreach (ArcadeNpcData data in container.NpcList)
+            if (!AddItems(ref message, container.NpcList, data => data.NpcID, data => data))
             {
-                if (items.ContainsKey(data.NpcID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: NpcID:{0} is Duplicate!]\n", data.NpcID);
-                    return false;
-                }
-                items.Add(data.NpcID, data);
+                return false;
             }
             message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;

@@ -77,15 +77,9 @@ namespace Evdebex.Skill
 
         protected override bool Build(ref string message, SkillContainer container, bool checkValidity)
         {
-            foreach (SkillItemData data in container.items)
+            if (!AddItems(ref message, container.items, data => data.Skill_ID, data => data))
             {
-                if (items.ContainsKey(data.Skill_ID))
-                {
-                    message += string.Format("Build Failed : {0}\n", XmlFileName);
-                    message += string.Format("  [Cause: Duplicate Skill ID : {0}]\n", data.Skill_ID);
-                    return false;
-                }
-                items.Add(data.Skill_ID, data);
+                return false;
             }
             foreach (SkillAbilityData ability in container.abilities)
             {

@@ -84,6 +84,26 @@ namespace Evdebex.Xml
             return Build(ref message, ContainerInstance, checkValidity);
         }
 
+        /// <summary>
+        /// Adds each row under its key. A key met twice fails the build with a Duplicate cause,
+        /// keeping the rows added before it.
+        /// </summary>
+        protected bool AddItems<TRow>(ref string message, IEnumerable<TRow> rows, Func<TRow, TKey> keyOf, Func<TRow, TValue> valueOf)
+        {
+            foreach (TRow row in rows)
+            {
+                TKey key = keyOf(row);
+                if (items.ContainsKey(key))
+                {
+                    message += string.Format("Build Failed : {0}\n", XmlFileName);
+                    message += string.Format("  [Cause: id:{0} is Duplicate!]\n", key);
+                    return false;
+                }
+                items.Add(key, valueOf(row));
+            }
+            return true;
+        }
+
         protected abstract bool Build(ref string message, TContainer container, bool checkValidity);
 
         public abstract void Release();

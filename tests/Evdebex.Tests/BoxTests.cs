@@ -45,7 +45,7 @@ namespace Evdebex.Tests
   <BoxDataGroup />
 </BoxTable>", out message));
             Assert.Contains("Build Failed : BoxTable.xml", message);
-            Assert.Contains("BoxID:4 is Duplicate!", message);
+            Assert.Contains("id:4 is Duplicate!", message);
         }
 
         [Fact]
