@@ -14,7 +14,7 @@ namespace Evdebex.Box
     {
       if (!AddItems(ref message, container.boxs, data => data.BoxID, data => data))
       {
-          return false;
+        return false;
       }
       groups.AddRange(container.groups);
 

@@ -318,7 +318,7 @@ namespace Evdebex.Clan {
     public bool isRankingReset(int week_idx) {
 			int divisionResetCycle = (int)ConstantTable.Instance[Constants.ConstantsType.divisionResetCycle];
 			// True on weeks 1, c+1, 2c+1 and so on. Example: with c = 4, weeks 1, 5 and 9.
-			return (week_idx % divisionResetCycle) == 1;
+			return ((week_idx - 1) % divisionResetCycle) == 0;
     }
 
 		/// <summary>

@@ -48,7 +48,6 @@ namespace Evdebex.GameItem
 					return false;
 				}
 			}
-			message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
 			return true;
 		}
 

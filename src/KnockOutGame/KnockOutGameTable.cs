@@ -266,7 +266,6 @@ namespace Evdebex.KnockOutGame
                 }
             }
 
-            message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, setTable.Count);
             return true;
         }
 

@@ -57,7 +57,6 @@ namespace Evdebex.Rewards
             }
 
 
-            message += string.Format("Build Success : {0}, {1} items\n", XmlFileName, items.Count);
             return true;
         }
 

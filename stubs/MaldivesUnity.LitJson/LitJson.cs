@@ -30,14 +30,14 @@ namespace MaldivesUnity.LitJson
         }
 
         /// <summary>
-        /// The member under key, or null when the key is absent.
+        /// The member under key, or null when the key is absent or its value is null.
         /// </summary>
         public JsonData this[string key]
         {
             get
             {
                 JToken child = token[key];
-                return child == null ? null : new JsonData(child);
+                return child == null || child.Type == JTokenType.Null ? null : new JsonData(child);
             }
         }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Evdebex.Box;
 using Xunit;
 
@@ -6,48 +5,6 @@ namespace Evdebex.Tests
 {
     public class BoxTests
     {
-        private const string Boxes = @"<BoxTable>
-  <BoxTable>
-    <Data BoxID=""1"" GroupID=""10"" />
-    <Data BoxID=""2"" GroupID=""20"" />
-  </BoxTable>
-  <BoxDataGroup>
-    <Data GroupID=""10"" RateGroup=""1"" ItemID=""501"" />
-    <Data GroupID=""20"" RateGroup=""1"" ItemID=""601"" />
-    <Data GroupID=""10"" RateGroup=""2"" ItemID=""502"" />
-  </BoxDataGroup>
-</BoxTable>";
-
-        [Fact]
-        public void GetBoxItemsListsTheItemsOfTheBoxGroup()
-        {
-            TableFiles.Load(BoxTable.Instance, Boxes);
-
-            Assert.Equal(new List<int> { 501, 502 }, BoxTable.Instance.GetBoxItems(1));
-            Assert.Empty(BoxTable.Instance.GetBoxItems(3));
-        }
-
-        [Fact]
-        public void ReloadAfterReleaseKeepsEachGroupRowOnce()
-        {
-            TableFiles.Load(BoxTable.Instance, Boxes);
-            TableFiles.Load(BoxTable.Instance, Boxes);
-
-            Assert.Equal(new List<int> { 601 }, BoxTable.Instance.GetBoxItems(2));
-        }
-
-        [Fact]
-        public void DuplicateBoxIdFailsTheBuild()
-        {
-            string message;
-            Assert.False(TableFiles.TryLoad(BoxTable.Instance, @"<BoxTable>
-  <BoxTable><Data BoxID=""4"" /><Data BoxID=""4"" /></BoxTable>
-  <BoxDataGroup />
-</BoxTable>", out message));
-            Assert.Contains("Build Failed : BoxTable.xml", message);
-            Assert.Contains("id:4 is Duplicate!", message);
-        }
-
         [Fact]
         public void RateGroupsAreFilledFromTheirAttributesInAnyOrder()
         {

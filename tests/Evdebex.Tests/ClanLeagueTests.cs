@@ -54,6 +54,9 @@ namespace Evdebex.Tests
             Assert.Equal(new[] { ("S", 11, 1) }, Items(table.GetRewardItem(1, 2, 5, 1)));
             Assert.Equal(new[] { ("I", 200, 8), ("G", 0, 100) }, Items(table.GetRewardItem(1, 2, 3).Values));
             Assert.Equal(new[] { 1, 5, 9 }, Enumerable.Range(0, 12).Where(w => table.isRankingReset(w)));
+
+            TableFiles.Load(ConstantTable.Instance, @"<ConstantTable><ConstantList><Data Type=""divisionResetCycle"" Value=""1"" /></ConstantList></ConstantTable>");
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Enumerable.Range(1, 5).Where(w => table.isRankingReset(w)));
         }
 
         [Fact]
@@ -119,6 +122,12 @@ namespace Evdebex.Tests
             Assert.Null(partial.gloveItem);
             Assert.Empty(partial.costumeList);
             Assert.Null(new DivisionLeagueAwardData(JsonMapper.ToObject("{}")).costumeList);
+
+            DivisionLeagueAwardData nulls = new DivisionLeagueAwardData(JsonMapper.ToObject(@"{""MEMBER_IDX"": 6, ""TRAINING_DATA"": null, ""EQUIP_DATA"": null}"));
+            Assert.Equal(6, nulls.MemberIdx);
+            Assert.Null(nulls.StatList);
+            Assert.Null(nulls.costumeList);
+            Assert.Equal(0, new DivisionLeagueAwardData(JsonMapper.ToObject(@"{""MEMBER_IDX"": null}")).MemberIdx);
         }
     }
 }

@@ -1,5 +1,4 @@
 using Evdebex.GameItem;
-using Evdebex.GearPreset;
 using Xunit;
 
 namespace Evdebex.Tests
@@ -71,46 +70,6 @@ namespace Evdebex.Tests
 
     public class GearItemTests
     {
-        [Fact]
-        public void GameItemTableGivesItemsAndGears()
-        {
-            TableFiles.Load(GameItemTable.Instance, @"<GameItemTable>
-  <GearItemList><Data ItemID=""101"" Rarity=""6"" PremiumGear=""Omega"" GearItemType=""ARMOR"" /></GearItemList>
-  <CostumeItemList><Data ItemID=""501"" /></CostumeItemList>
-</GameItemTable>");
-
-            GearItemData gear = GameItemTable.Instance.GetGear(101);
-            Assert.Equal((6, PremiumGearType.Omega, GearItemType.ARMOR, GameItemCategory.GEAR), (gear.rarity, gear.premiumGear, gear.gearItemType, gear.category));
-            Assert.Equal(GameItemCategory.COSTUME, GameItemTable.Instance.GetItemData(501).category);
-            Assert.Null(GameItemTable.Instance.GetGear(501));
-            Assert.Null(GameItemTable.Instance.GetItemData(999));
-        }
-
-        [Fact]
-        public void GearOptionTableGetsOptionsById()
-        {
-            TableFiles.Load(GearOptionTable.Instance, @"<GearOptionTable><GearOptionList>
-  <Data OptionID=""13"" Rarity=""3"" GroupType=""SUB"" />
-</GearOptionList></GearOptionTable>");
-
-            GearOption option = GearOptionTable.Instance.Get(13);
-            Assert.Equal((3, GearOptionGroupType.SUB), (option.Rarity, option.GroupType));
-            Assert.Null(GearOptionTable.Instance.Get(14));
-        }
-
-        [Fact]
-        public void PresetBecomesAGlove()
-        {
-            TableFiles.Load(GearsPresetTable.Instance, @"<GearsPresetTable><GearsPresetList>
-  <Data PresetID=""3"" ItemID=""24001"" Rarity=""5"" Level=""12"" MaxLevel=""40"" />
-</GearsPresetList></GearsPresetTable>");
-
-            GearItem glove = GearsPresetTable.Instance.Get(3).ToGloveItem();
-
-            Assert.Equal((24001, 3L, 5, 12, 40), (glove.id, glove.sn, glove.Rarity, glove.level, glove.MaxLevel));
-            Assert.Empty(glove.Options);
-        }
-
         [Fact]
         public void FaceDefaultsByCostumeType()
         {

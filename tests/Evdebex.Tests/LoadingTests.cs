@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using Evdebex.AutoNaming;
-using Evdebex.GameItem;
 using Evdebex.Gym;
 using Evdebex.KnockOutGame;
 using Evdebex.Rewards;
+using Evdebex.Tournament;
 using Evdebex.Xml;
 using Xunit;
 
@@ -42,20 +42,10 @@ namespace Evdebex.Tests
         [Fact]
         public void ASuccessfulBuildReportsTheFileAndItemCount()
         {
-            Assert.Equal("Build Success : RewardTable.xml, 2 items\n", TableFiles.Load(RewardTable.Instance, @"<RewardTable>
-  <PackageItemList>
-    <Data PackageID=""1"" />
-    <Data PackageID=""2"" />
-  </PackageItemList>
-  <RewardIconList />
-</RewardTable>"));
-            Assert.Equal("Build Success : KnockOutGameTable.xml, 1 items\n", TableFiles.Load(KnockOutGameTable.Instance, @"<KnockOutGameTable>
-  <SeasonReward><Data WinnerRange=""10"" RewardPackageID=""1"" /></SeasonReward>
-  <OpponentPick><Data OpID=""1"" /></OpponentPick>
-</KnockOutGameTable>"));
-            Assert.Equal("Build Success : ConsumeItemTable.xml, 1 items\n", TableFiles.Load(ConsumeItemTable.Instance, @"<ConsumeItemTable>
-  <ConsumeItemList><Data ItemID=""1"" ConsumeType=""ADD_KOUTCOIN"" /></ConsumeItemList>
-</ConsumeItemTable>"));
+            Assert.Equal("Build Success : TournamentMatchTable.xml, 2 items\n", TableFiles.Load(TournamentMatchTable.Instance, @"<TournamentMatchTable><TournamentMatchList>
+  <Data MatchID=""1"" />
+  <Data MatchID=""2"" />
+</TournamentMatchList></TournamentMatchTable>"));
         }
 
         [Fact]

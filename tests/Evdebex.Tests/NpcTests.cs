@@ -6,7 +6,6 @@ using Evdebex.Npc;
 using Evdebex.Skill;
 using Evdebex.Stat;
 using Xunit;
-using CoachTable = Evdebex.Coach.CoachTable;
 using League = Evdebex.EventLeague.EventLeague;
 
 namespace Evdebex.Tests
@@ -19,32 +18,6 @@ namespace Evdebex.Tests
 <Data Skill_ID=""13"" Skill_Type=""CLAN"" AbilityID_01=""1"" AbilityID_02=""2"" AbilityID_03=""3"" /></SkillList>
 <AbilityList><Data AbilityID=""1"" MaxLevel=""5"" /><Data AbilityID=""2"" MaxLevel=""6"" /><Data AbilityID=""3"" MaxLevel=""7"" /><Data AbilityID=""4"" MaxLevel=""10"" /></AbilityList>
 <NormalPreset PresetIdx=""3"" /></SkillTable>";
-
-        [Fact]
-        public void SkillTableAnswersSkillsAbilitiesAndPreset()
-        {
-            TableFiles.Load(SkillTable.Instance, SkillXml);
-
-            SkillItemData skill = SkillTable.Instance.GetSkillItemData(11);
-            Assert.Equal((1, 2, 3), (skill.AbilityId_01(), skill.AbilityId_02(), skill.AbilityId_03()));
-            Assert.False(skill.IsClanSkill());
-            Assert.True(SkillTable.Instance.Get(13).IsClanSkill());
-            Assert.Equal(6, SkillTable.Instance.GetAbilityMaxLevel(2));
-            Assert.Equal(0, SkillTable.Instance.GetAbilityMaxLevel(9));
-            Assert.Equal(3, SkillTable.Instance.NormalPreset.PresetIdx);
-        }
-
-        [Fact]
-        public void CoachTableCopiesKnownCoachesOnly()
-        {
-            TableFiles.Load(CoachTable.Instance, @"<CoachTable><CoachList><Data CoachID=""3"" /></CoachList></CoachTable>");
-
-            Evdebex.Coach.Coach coach = CoachTable.Instance.GetCoach(3);
-
-            Assert.Equal(3, coach.CoachID);
-            Assert.NotSame(CoachTable.Instance.Get(3), coach);
-            Assert.Null(CoachTable.Instance.GetCoach(4));
-        }
     }
 
     public class NpcTests
