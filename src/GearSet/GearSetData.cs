@@ -170,11 +170,14 @@ namespace Evdebex.GearSet
         }
 
         /// <summary>
-        /// Reads categoryTable without triggering Validate, so it returns Invalid until a method
-        /// that validates has run.
+        /// Returns Invalid for an item that is not a target of this set.
         /// </summary>
         public TargetCategory GetTargetCategory(int itemId)
         {
+            if (dirty)
+            {
+                Validate();
+            }
             var target = TargetCategory.Invalid;
             categoryTable.TryGetValue(itemId, out target);
             return target;
@@ -205,12 +208,12 @@ namespace Evdebex.GearSet
         }
 
         /// <summary>
-        /// Reads targetItems directly and does not validate, so it returns 0 before validation.
+        /// Returns 0 when the category has no item.
         /// </summary>
         public int GetTargetItem(TargetCategory category)
         {
             SortedList<int, int> itemTable = null;
-            targetItems.TryGetValue(category, out itemTable);
+            TargetItems.TryGetValue(category, out itemTable);
             if (itemTable != null && itemTable.Count > 0)
             {
                 // The list is sorted by rarity, so the last entry has the highest rarity and the
@@ -223,7 +226,7 @@ namespace Evdebex.GearSet
         public int GetTargetMinItem(TargetCategory category)
         {
             SortedList<int, int> itemTable = null;
-            targetItems.TryGetValue(category, out itemTable);
+            TargetItems.TryGetValue(category, out itemTable);
             if (itemTable != null && itemTable.Count > 0)
             {
                 return itemTable.Values[0];

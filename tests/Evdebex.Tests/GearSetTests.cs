@@ -87,6 +87,7 @@ namespace Evdebex.Tests
             float progress = GearSetTable.Instance.Get(1).GetProgress(new List<GearItem> { Gear(101, 2), Gear(102, 4), Gear(201, 2), Gear(401, 5), null });
 
             Assert.Equal(2f / 3f, progress);
+            Assert.Equal(1f / 3f, new GearSetData { Target_Jab = "101,102" }.GetProgress(new List<GearItem> { Gear(101, 2) }));
         }
 
         [Fact]
@@ -98,6 +99,8 @@ namespace Evdebex.Tests
             Assert.Equal(102, set.GetTargetItem(TargetCategory.Jab));
             Assert.Equal(101, set.GetTargetMinItem(TargetCategory.Jab));
             Assert.Equal(0, GearSetTable.Instance.Get(2).GetTargetItem(TargetCategory.Hook));
+            Assert.Equal(102, new GearSetData { Target_Jab = "101,102" }.GetTargetItem(TargetCategory.Jab));
+            Assert.Equal(101, new GearSetData { Target_Jab = "101,102" }.GetTargetMinItem(TargetCategory.Jab));
         }
 
         [Fact]
