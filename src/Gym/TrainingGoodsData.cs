@@ -80,11 +80,9 @@ namespace Evdebex.Gym
                     for (int i = 0; i < vStat.Length; i++)
                     {                        
                         int capacity = int.Parse(vStat[i]);
-                        // Zero and negative capacities are dropped, so this list can be shorter
-                        // than GoodsStats and indexes may no longer line up; "5,0,3" gives [5,3].
-                        if (capacity > 0) {
-                            GoodsStatsCapacity.Add(capacity);
-                        }
+                        // Every entry is kept, zero included, so indexes line up with GoodsStats;
+                        // "5,0,3" gives [5,0,3].
+                        GoodsStatsCapacity.Add(capacity);
 
                     }
                 }

@@ -75,6 +75,7 @@ namespace Evdebex.Tests
             GymTable gym = LoadAll();
 
             Assert.Equal(25, gym.GetStatMaxLevelByGoods(StatType.POWER_HOOK, 2));
+            Assert.Equal(3, gym.GetStatMaxLevelByGoods(StatType.SPEED_UPPERCUT, 1));
             Assert.Equal(30, gym.GetTrainingCharcter(100, StatType.POWER_HOOK));
             Assert.Equal(GymError.LimitCharacter, gym.IsStatMaxLevel(100, StatType.POWER_JAB, 12, 1));
             Assert.Equal(GymError.LimitGoods, gym.IsStatMaxLevel(100, StatType.POWER_HOOK, 20, 1));
@@ -209,7 +210,7 @@ namespace Evdebex.Tests
             Assert.Equal(3, gym.GetMaxSportingGoods());
             Assert.Equal(300, gym.SportsGoodsSlot[2].UnlockPrice);
             Assert.Equal(100, gym.TrainingStatsLevelExp[2]);
-            Assert.Equal(new[] { 5, 3 }, gym.GetTrainingGoodsData(3).GoodsStatsCapacity);
+            Assert.Equal(new[] { 5, 0, 3 }, gym.GetTrainingGoodsData(3).GoodsStatsCapacity);
         }
 
         [Fact]
