@@ -241,9 +241,10 @@ namespace Evdebex.MatchBot
 
 					for (int i = 0; i < costumeSetData.Items.Count; i++)
 					{
-						// The cast yields null when the item is missing or not a costume, and
-						// reading itemID then throws.
+						// The cast yields null when the item is missing or not a costume; such
+						// items are skipped.
 						CostumeItemData itemData = GameItemTable.Instance.GetItemData(costumeSetData.Items[i]) as CostumeItemData;
+						if (itemData == null) continue;
 						_costumes.Add(new InventoryItem()
 						{
 							id = itemData.itemID,
@@ -265,9 +266,8 @@ namespace Evdebex.MatchBot
 				}
 
 				List<int> returnValue = new List<int>();
-				string[] presets = GloveSubPresetIds.Split(',');
-				// Split never yields null or an empty array for a non-empty string, so the early
-				// returns above are what handle missing values.
+				string[] presets = GloveSubPresetIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+				// Blank entries are dropped, so "3,4," gives 3 and 4 and "," gives null.
 				if (presets == null || presets.Length == 0)
 				{
 					return null;
@@ -275,8 +275,7 @@ namespace Evdebex.MatchBot
 
 				for (int i = 0; i < presets.Length; i++)
 				{
-					// int.Parse throws on any blank or non-numeric entry, so a trailing comma such
-					// as "3,4," makes this getter throw instead of returning null.
+					// int.Parse throws on a non-numeric entry.
 					returnValue.Add(int.Parse(presets[i]));
 				}
 
@@ -361,14 +360,12 @@ namespace Evdebex.MatchBot
 
 				try
 				{
-					// The level list is read three entries per parsed skill, so skipping a skill
-					// whose data is missing still consumes nothing; a skipped id therefore shifts
-					// every later skill onto the wrong three levels. Example: ids "10,99,20" with
-					// levels "1,2,3,4,5,6,7,8,9" where 99 is missing gives skill 20 the levels
-					// 4,5,6.
-					int skillLevelIndex = 0;
+					// Each id reads its own three levels by position, so a skipped id takes its
+					// levels with it. Example: ids "10,99,20" with levels "1,2,3,4,5,6,7,8,9"
+					// where 99 is missing gives skill 20 the levels 7,8,9.
 					for (int i = 0; i < skillIds.Length; i++)
 					{
+						int skillLevelIndex = i * 3;
 						int skillId = int.Parse(skillIds[i]);
 
 						SkillItemData itemData = BaseTable<int, SkillItemData, SkillContainer, SkillTable>.Instance.GetSkillItemData(skillId);
@@ -796,15 +793,13 @@ namespace Evdebex.MatchBot
 
 				try
 				{
-					int skillLevelIndex = 0;
 					for (int i = 0; i < skillIds.Length; i++)
 					{
+						int skillLevelIndex = i * 3;
 						int skillId = int.Parse(skillIds[i]);
 
 						SkillItemData itemData = BaseTable<int, SkillItemData, SkillContainer, SkillTable>.Instance.GetSkillItemData(skillId);
-						// Ids that are not clan skills are skipped here without consuming levels,
-						// so a regular skill id placed among clan ids shifts the level triples of
-						// all clan skills after it.
+						// Ids that are not clan skills are skipped with their three levels.
 						if (itemData != null && itemData.IsClanSkill())
 						{
 							int skillLevel1 = 0;

@@ -367,8 +367,9 @@ namespace Evdebex.Npc
                     // "1,2,3,4,5,6". Extra levels are ignored.
                     int abilitySize = skillIds.Length * 3;
 
-                    // Too few levels rejects the whole set rather than loading a partial one. The
-                    // empty cache is kept, so later reads return no skills as well.
+                    // Too few levels, or an entry that does not parse, rejects the whole set rather
+                    // than loading a partial one. The empty cache is kept, so later reads return no
+                    // skills as well.
                     if (abilitySize > skiilLevels.Length)
                     {
                         return _skillCache;
@@ -376,12 +377,11 @@ namespace Evdebex.Npc
 
                     try
                     {
-                        // levelIdx only advances when a skill is found in the skill table. An
-                        // unknown id therefore consumes no levels, and the following skills read
-                        // the levels that were meant for it.
-                        int levelIdx = 0;
+                        // Each id reads its own three levels by position, so an id missing from
+                        // the skill table is skipped with its levels and shifts no later skill.
                         for (int i = 0; i < skillIds.Length; i++)
                         {
+                            int levelIdx = i * 3;
                             int skillId = int.Parse(skillIds[i]);
                             Skill.SkillItemData skillData = Xml.BaseTable<int, Skill.SkillItemData, Skill.SkillContainer, Skill.SkillTable>.Instance.GetSkillItemData(skillId);
                             if (skillData != null)
@@ -409,7 +409,7 @@ namespace Evdebex.Npc
 
                         return _skillCache;
                     }
-                    catch (System.Exception) { return _skillCache; }
+                    catch (System.Exception) { _skillCache.Clear(); return _skillCache; }
                 }
                 return _skillCache;
             }

@@ -57,8 +57,8 @@ namespace Evdebex.Tests
         {
             MatchBotData bot = LoadBot(@"<Data Botidx=""1"" SkillSet=""11,99,12"" SkillSetLv=""9,2,3,4,5,6,7,8,9"" ClanSkillSet=""11,13"" ClanSkillSetLv=""1,2,3,9,9,9"" />");
 
-            Assert.Equal(new[] { (11, 5, 2, 3), (12, 4, 5, 6) }, bot.skills.Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
-            Assert.Equal(new[] { (13, 1, 2, 3) }, bot.clanSkills.Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
+            Assert.Equal(new[] { (11, 5, 2, 3), (12, 7, 8, 9) }, bot.skills.Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
+            Assert.Equal(new[] { (13, 5, 6, 7) }, bot.clanSkills.Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace Evdebex.Tests
             LoadNpcs(@"<Data Idx=""1"" SkillSet=""11,99,12"" SkillSetLv=""9,2,3,4,5,6,7,8,9"" /><Data Idx=""2"" SkillSet=""11,12"" SkillSetLv=""1,2,3,4,5"" />");
             ArcadeNpcData npc = ArcadeNpcTable.Instance.GetNpcData(1);
 
-            Assert.Equal(new[] { (11, 5, 2, 3), (12, 4, 5, 6) }, npc.skills.Cast<SkillItem>().Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
+            Assert.Equal(new[] { (11, 5, 2, 3), (12, 7, 8, 9) }, npc.skills.Cast<SkillItem>().Select(s => (s.Skill_ID, s.AbilityLevel_1, s.AbilityLevel_2, s.AbilityLevel_3)));
             Assert.Equal(new[] { (11, 1, 3), (12, (int)SkillSlotItem.StanceSkillSlotIdx, 3) }, npc.skillSlots.Select(s => ((int)s.EquippedSkillId, (int)s.SlotIdx, s.SkillPresetIdx)));
             Assert.Empty(ArcadeNpcTable.Instance.GetNpcData(2).skills);
         }
