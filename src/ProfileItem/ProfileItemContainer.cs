@@ -23,7 +23,7 @@ namespace Evdebex.ProfileItem
     public class ProfileItemData : GameItemData
     {
         /// <summary>
-        /// Compare the casing with isDefaultProfile, which checks a different string.
+        /// The Img value of the default profile; isDefaultProfile compares it ignoring case.
         /// </summary>
         public const string PROFILE_DEFAULT = "defaultprofile";
         public int profileID
@@ -72,13 +72,13 @@ namespace Evdebex.ProfileItem
         }
 
         /// <summary>
-        /// Case-sensitive comparison; throws if Img is null.
+        /// Case-insensitive comparison; throws if Img is null.
         /// </summary>
         public bool isDefaultProfile
         {
             get
             {
-                return Img.Equals("defaultProfile");
+                return Img.Equals(PROFILE_DEFAULT, StringComparison.OrdinalIgnoreCase);
             }
         }
 

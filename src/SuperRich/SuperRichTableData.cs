@@ -76,7 +76,7 @@ namespace Evdebex.SuperRich
     }
 
     /// <summary>
-    /// Equipped item per category, with -1 meaning empty. All three fields share database column 1.
+    /// Equipped item per category, with -1 meaning empty; each category has its own database column.
     /// </summary>
     [DatabaseResult]
     public class SuperRichSlot
@@ -84,10 +84,10 @@ namespace Evdebex.SuperRich
         [LitJson.JsonAttrib(Name="equipped_house_item_id"), DatabaseColumn(1)]
         public int equipped_house_item_id = -1;
 
-        [DatabaseColumn(1), LitJson.JsonAttrib(Name="equipped_staff_item_id")]
+        [DatabaseColumn(2), LitJson.JsonAttrib(Name="equipped_staff_item_id")]
         public int equipped_staff_item_id = -1;
 
-        [DatabaseColumn(1), LitJson.JsonAttrib(Name="equipped_vehicle_item_id")]
+        [DatabaseColumn(3), LitJson.JsonAttrib(Name="equipped_vehicle_item_id")]
         public int equipped_vehicle_item_id = -1;
 
         public void copyTo(SuperRichSlot param)
