@@ -50,7 +50,7 @@ namespace Evdebex.Tournament
         public DateTime show_start_date { get; set; }
 
         [LitJson.JsonAttrib(Name="MatchResult")]
-        public Evdebex.Tournament.BettingFlag MatchResult { get; set; }
+        public BettingFlag MatchResult { get; set; }
 
         [LitJson.JsonAttrib(Name="match_time")]
         public DateTime match_time { get; set; }
@@ -58,7 +58,7 @@ namespace Evdebex.Tournament
         [LitJson.JsonAttrib(Name="count_1"), DatabaseColumn(15)]
         public int count_1 { get; set; }
 
-        [DatabaseColumn(0x19), LitJson.JsonAttrib(Name="count_2")]
+        [DatabaseColumn(25), LitJson.JsonAttrib(Name="count_2")]
         public int count_2 { get; set; }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Evdebex.Tournament
         {
             get
             {
-                return (this.MatchResult != Evdebex.Tournament.BettingFlag.NotSet);
+                return (this.MatchResult != BettingFlag.NotSet);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Evdebex.Tournament
             }
         }
 
-        [DatabaseColumn(0x17)]
+        [DatabaseColumn(23)]
         public string NationID_2
         {
             get
@@ -172,7 +172,7 @@ namespace Evdebex.Tournament
             }
         }
 
-        [DatabaseColumn(0x18)]
+        [DatabaseColumn(24)]
         public string profile_img_url_2
         {
             get
@@ -198,7 +198,7 @@ namespace Evdebex.Tournament
             }
         }
 
-        [DatabaseColumn(0x15)]
+        [DatabaseColumn(21)]
         public string name_2
         {
             get
@@ -215,7 +215,7 @@ namespace Evdebex.Tournament
         /// Score is stored as a long on the profile. The cast truncates values outside the int
         /// range.
         /// </summary>
-        [DatabaseColumn(0x16)]
+        [DatabaseColumn(22)]
         public int score_2
         {
             get
@@ -263,7 +263,7 @@ namespace Evdebex.Tournament
         /// </summary>
         public bool IsWin(PlayerType target)
         {
-            return ((((target == PlayerType.Player1) ? 0x40 : 0x80) & (int) this.MatchResult) != 0);
+            return ((((target == PlayerType.Player1) ? BettingFlag.Player1 : BettingFlag.Player2) & this.MatchResult) != 0);
         }
         /// <summary>
         /// Zero is never matched, so an unset member never resolves to a player slot. If both slots

@@ -63,11 +63,11 @@ namespace Evdebex.Tournament
         /// <summary>
         /// Typed view of matchBettingFlag. Setting it writes the int back.
         /// </summary>
-        public Evdebex.Tournament.BettingFlag bettingDone
+        public BettingFlag bettingDone
         {
             get
             {
-                return (Evdebex.Tournament.BettingFlag) this.matchBettingFlag;
+                return (BettingFlag) this.matchBettingFlag;
             }
             set
             {
@@ -82,7 +82,7 @@ namespace Evdebex.Tournament
         {
             get
             {
-                return (this.bettingDone != Evdebex.Tournament.BettingFlag.NotSet);
+                return (this.bettingDone != BettingFlag.NotSet);
             }
         }
 
