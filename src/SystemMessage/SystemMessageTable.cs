@@ -200,15 +200,15 @@ namespace Evdebex.SystemMessage
                     return false;
                 }
                 List<Evdebex.GameItem.GearOption> options = item.Options;
-                int num2 = 0;
+                int subOptionCount = 0;
                 for (int i = 0; i < options.Count; i++)
                 {
-                    if (((options[i] != null) && (options[i].Rarity >= Items[type].Values2[index])) && (options[i].GroupType == GearOptionGroupType.SUB))
+                    if (options[i] != null && options[i].Rarity >= Items[type].Values2[index] && options[i].GroupType == GearOptionGroupType.SUB)
                     {
-                        num2++;
+                        subOptionCount++;
                     }
                 }
-                if (num2 < Items[type].Values3[index])
+                if (subOptionCount < Items[type].Values3[index])
                 {
                     return false;
                 }
@@ -247,15 +247,15 @@ namespace Evdebex.SystemMessage
         }
 
         /// <summary>
-        /// Lowest qualifying SUB option rarity, or 7 when none qualifies. Nothing is caught here,
+        /// Lowest qualifying SUB option rarity, or Legendary when none qualifies. Nothing is caught here,
         /// so a null option or a short Values2 throws to the caller.
         /// </summary>
         public int GetLowRarity(eSystemMessageType type, GearItem item)
         {
-            int num = 7;
+            int lowRarity = (int)Rarity.Legendary;
             if (item == null)
             {
-                return num;
+                return lowRarity;
             }
             if (Items.ContainsKey(type))
             {
@@ -268,14 +268,14 @@ namespace Evdebex.SystemMessage
                     List<Evdebex.GameItem.GearOption> options = item.Options;
                     for (int i = 0; i < options.Count; i++)
                     {
-                        if (((options[i].Rarity >= Items[type].Values2[index]) && (options[i].GroupType == GearOptionGroupType.SUB)) && (num > options[i].Rarity))
+                        if (options[i].Rarity >= Items[type].Values2[index] && options[i].GroupType == GearOptionGroupType.SUB && lowRarity > options[i].Rarity)
                         {
-                            num = options[i].Rarity;
+                            lowRarity = options[i].Rarity;
                         }
                     }
                 }
             }
-            return num;
+            return lowRarity;
         }
 
         public SystemMessageData GetMessageData(eSystemMessageType type, int value)
@@ -289,16 +289,16 @@ namespace Evdebex.SystemMessage
         /// </summary>
         public int GetOptionCount(eSystemMessageType type, GearItem item)
         {
-            int num = 0;
+            int count = 0;
             if (item == null)
             {
-                return num;
+                return count;
             }
             try
             {
                 if (!Items.ContainsKey(type))
                 {
-                    return num;
+                    return count;
                 }
                 int index = Items[type].Values.FindIndex((x) =>
                 {
@@ -306,21 +306,21 @@ namespace Evdebex.SystemMessage
                 });
                 if (index < 0)
                 {
-                    return num;
+                    return count;
                 }
                 List<Evdebex.GameItem.GearOption> options = item.Options;
                 for (int i = 0; i < options.Count; i++)
                 {
-                    if ((options[i].Rarity >= Items[type].Values2[index]) && (options[i].GroupType == GearOptionGroupType.SUB))
+                    if (options[i].Rarity >= Items[type].Values2[index] && options[i].GroupType == GearOptionGroupType.SUB)
                     {
-                        num++;
+                        count++;
                     }
                 }
             }
             catch (Exception)
             {
             }
-            return num;
+            return count;
         }
 
         public override void Release()
