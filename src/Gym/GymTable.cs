@@ -172,24 +172,24 @@ namespace Evdebex.Gym
         /// </summary>
         public int GetTrainingCharcter(int character_id, StatType stat)
         {
-            TrainingCharcterData or_info = TrainingCharcter_.Find(x => x.TrainingCharacterID == character_id);
+            TrainingCharcterData characterData = TrainingCharcter_.Find(x => x.TrainingCharacterID == character_id);
 
-            if (or_info == null)
+            if (characterData == null)
                 return 0;
 
-            StatItem or_stat = null;
-            if (or_info.CharacterStats.TryGetValue(stat, out or_stat) == false)
+            StatItem statItem = null;
+            if (characterData.CharacterStats.TryGetValue(stat, out statItem) == false)
                 return 0;
 
-            return or_stat.STAT_LEVEL;
+            return statItem.STAT_LEVEL;
         }
 
-        public Evdebex.Gym.TrainingCharcterData GetTrainingCharacterData(int character_id)
+        public TrainingCharcterData GetTrainingCharacterData(int character_id)
         {
             return TrainingCharcter_.Find(x => x.TrainingCharacterID == character_id);
         }
 
-        public List<Evdebex.Gym.TrainingCharcterData> GetTrainingCharacterData()
+        public List<TrainingCharcterData> GetTrainingCharacterData()
         {
             return TrainingCharcter_;
         }
@@ -198,16 +198,14 @@ namespace Evdebex.Gym
 
         /// <summary>
         /// Weighted pick: a pivot in [0, total) walks the rows, subtracting each rate. For example,
-        /// with rates 10, 30 and 60 and a pivot of 35, the first row leaves 25, the second leaves
-        /// -5, and the third row is picked. Returns null when no row wins.
+        /// with rates 10, 30 and 60 and a pivot of 35, the first row leaves 25, and the second row,
+        /// whose 30 is above 25, is picked. Returns null when no row wins.
         /// </summary>
         public GreatSuccessData GetGreatSuccess()
         {
-            System.Random gr_random = randomSeed;
-
             // Random.Next(0, 0) returns 0, so an empty table reaches the loop and then returns
             // null.
-            int pivot = gr_random.Next(0, total_select_rate);
+            int pivot = randomSeed.Next(0, total_select_rate);
 
             foreach (var great_data in GreatSuccess_)
             {
@@ -234,26 +232,26 @@ namespace Evdebex.Gym
 
             foreach (var synergy in SportsGoodsSynergy_)
             {
-                bool flag = true;
+                bool combinationMet = true;
                 foreach (var e in synergy.SynergyCombination)
                 {
                     int searched = 0;
                     if (goods_count.TryGetValue(e.Key, out searched) == false)
                     {
-                        flag = false;
+                        combinationMet = false;
                         break;
                     }
                     else
                     {
                         if (searched < e.Value)
                         {
-                            flag = false;
+                            combinationMet = false;
                             break;
                         }
                     }
                 }
 
-                if (flag)
+                if (combinationMet)
                 {
                     if (synergy.SynergyTarget.Contains(goods_id))
                     {
