@@ -60,7 +60,7 @@ namespace Evdebex.Event
         /// </summary>
         public GameEventAttend Clone()
         {
-            GameEventAttend tmp = new GameEventAttend
+            return new GameEventAttend
             {
                 event_uid = event_uid,
                 exposure_order = exposure_order,
@@ -80,8 +80,6 @@ namespace Evdebex.Event
                 image_url = image_url,
                 attend_event_days = attend_event_days,
             };
-
-            return tmp;
         }
     }
 

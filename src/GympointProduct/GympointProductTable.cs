@@ -183,7 +183,7 @@ namespace Evdebex.GympointProduct
 
                 return product_list;
             }
-            catch (global::System.Exception)
+            catch (Exception)
             {
                 // Any exception returns null instead of a partial list.
                 return null;

@@ -279,7 +279,7 @@ namespace Evdebex.KnockOutGame
         {
             // This is rank as a percentage of players. For example, rank 5 of 200 gives 2.5; with
             // ranges 1, 5 and 10, the row with range 5 is chosen.
-            float wincount = ((float)rank / (float)playcount) * 100;
+            float wincount = ((float)rank / playcount) * 100;
 
             foreach (var item in sortedRewards)
             {

@@ -133,7 +133,7 @@ namespace Evdebex.Shop
 
                 return product_list;
             }
-            catch (global::System.Exception)
+            catch (Exception)
             {
                 // Any exception during the build of the list returns null.
                 return null;

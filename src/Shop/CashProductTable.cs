@@ -69,7 +69,7 @@ namespace Evdebex.Shop
     }
 
 
-    public class CashProductTable : global::Evdebex.Xml.BaseTable<int, CashProductData, CashProductContainer, CashProductTable>
+    public class CashProductTable : BaseTable<int, CashProductData, CashProductContainer, CashProductTable>
     {
         /// <summary>
         /// Keyed by productID. The first duplicate id returns false and leaves earlier rows in
@@ -145,7 +145,7 @@ namespace Evdebex.Shop
 
                 return product_list;
             }
-            catch (global::System.Exception)
+            catch (Exception)
             {
                 // Returns null on any exception, so callers must handle both null and an empty
                 // list.

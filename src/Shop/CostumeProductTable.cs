@@ -22,7 +22,7 @@ namespace Evdebex.Shop
     /// <summary>
     /// 코스튬 상품 테이블
     /// </summary>
-    public class CostumeProductTable : global::Evdebex.Xml.BaseTable<int, CostumeProductData, CostumeProductContainer, CostumeProductTable>
+    public class CostumeProductTable : BaseTable<int, CostumeProductData, CostumeProductContainer, CostumeProductTable>
     {
         /// <summary>
         /// Static, so it is shared by all instances and keeps its entries until Release clears it.
@@ -211,7 +211,7 @@ namespace Evdebex.Shop
     /// Select rows are grouped in lists by CRMGroup, and event rows are keyed by CRMGroup one to
     /// one. Neither is stored in items.
     /// </summary>
-    public class CRMOptionTable : global::Evdebex.Xml.BaseTable<int, SelectCRMOptionData, CRMOptionContainer, CRMOptionTable>
+    public class CRMOptionTable : BaseTable<int, SelectCRMOptionData, CRMOptionContainer, CRMOptionTable>
     {
         /// <summary>
         /// Static, so groups are shared by all instances and persist until Release.
@@ -275,14 +275,14 @@ namespace Evdebex.Shop
         /// </summary>
         public List<SelectCRMOptionData> GetSelectCRMData(int groupID)
         {
-            List<SelectCRMOptionData> tmp = null;
+            List<SelectCRMOptionData> options = null;
 
             if (_Soptions.ContainsKey(groupID))
             {
-                _Soptions.TryGetValue(groupID, out tmp);
+                _Soptions.TryGetValue(groupID, out options);
             }
 
-            return tmp;
+            return options;
         }
     }
 
@@ -404,7 +404,7 @@ namespace Evdebex.Shop
 
                 return product_list;
             }
-            catch (global::System.Exception)
+            catch (Exception)
             {
                 return null;
             }

@@ -130,7 +130,7 @@ namespace Evdebex.SkillTrainingCoach
     /// <summary>
     /// Coach upgrade levels keyed by TrainnerLevel. Each level may appear only once in the XML.
     /// </summary>
-    public class SkillTrainingCoachTable : global::Evdebex.Xml.BaseTable<int, SkillTrainingCoachItemData, SkillTrainingCoachContainer, SkillTrainingCoachTable>
+    public class SkillTrainingCoachTable : BaseTable<int, SkillTrainingCoachItemData, SkillTrainingCoachContainer, SkillTrainingCoachTable>
     {
         public override void Release()
         {
