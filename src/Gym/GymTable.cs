@@ -430,9 +430,9 @@ namespace Evdebex.Gym
 
 
             double b = goods_data.DamagePoint;
-            double a = (double)ConstantTable.Items[ConstantsType.SportsGoodsOneCycleTrainingDamage];
+            double a = ConstantTable.Items[ConstantsType.SportsGoodsOneCycleTrainingDamage];
             double A = slot_count;
-            double w = (double)ConstantTable.Items[ConstantsType.SportsGoodsDamageEfficiencyController];
+            double w = ConstantTable.Items[ConstantsType.SportsGoodsDamageEfficiencyController];
 
             return (int)MathExt.RoundUp(b + a / System.Math.Max(A - w, 1.0));
         }
