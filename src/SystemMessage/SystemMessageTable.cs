@@ -247,8 +247,8 @@ namespace Evdebex.SystemMessage
         }
 
         /// <summary>
-        /// Lowest qualifying SUB option rarity, or Legendary when none qualifies. Nothing is caught here,
-        /// so a null option or a short Values2 throws to the caller.
+        /// Lowest qualifying SUB option rarity, or Legendary when none qualifies. Nothing is caught
+        /// here, so a null option or a short Values2 throws to the caller.
         /// </summary>
         public int GetLowRarity(eSystemMessageType type, GearItem item)
         {
